@@ -1,0 +1,32 @@
+using Xunit;
+
+namespace Pechat_Mark.Tests
+{
+    public class КлассыTests
+    {
+        // Parts of marking codes: 01 + GTIN, 21 + serial of 6, 7, 8 or 13 characters, 93 check code,
+        // 91 key and 92 signature of 44 characters.
+        const string GS = "\u001d";
+        const string GTIN = "0104601234567893";
+        const string Серия6 = "21abc123";
+        const string Серия7 = "21abc1234";
+        const string Серия8 = "21abc12345";
+        const string Серия13 = "21abcdefghijklm";
+        const string Проверка = "93dGVz";
+        const string Ключ = "91EE10";
+        const string Подпись = "92dGVzdHNpZ25hdHVyZWZvcnRoZWV4YW1wbGVjb2RlMTIz";
+        const string ЛегкПром = "Легк. пром., Духи, Шины, Лекарства, БАД, Антисептик, Коляски, Велосипеды, Реабилитация, Оптоволокно, Радиоэлектроника";
+
+        [Theory]
+        [InlineData(GTIN + Серия6 + GS + Проверка, "[GS] Молочная продукция, Икра")]
+        [InlineData(GTIN + Серия7 + Проверка, "[без GS] Альтернативная продукция, Пиво")]
+        [InlineData(GTIN + Серия7 + GS + Проверка, "[GS] Альтернативная продукция, Пиво")]
+        [InlineData(GTIN + Серия8 + Проверка, "[без GS] Молочная продукция")]
+        [InlineData(GTIN + Серия13 + Ключ + Подпись, "[без GS] " + ЛегкПром)]
+        [InlineData("", "Не определено")]
+        public void ОпределитьТипКода_ИменуетКатегорию(string код, string тип)
+        {
+            Assert.Equal(тип, Классы.ОпределитьТипКода(код));
+        }
+    }
+}
