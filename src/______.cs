@@ -34,7 +34,42 @@ namespace Pechat_Mark
         }
         public static string ДополнитьКодМаркировкиGS(string КодМаркировки)
         {
-            var КодСGS = "";
+            var КодСGS = КодМаркировки;
+            var GS = ((char)29).ToString();
+            if (КодМаркировки.IndexOf((char)29) != -1)
+                return КодСGS;
+
+            // The tail's identifiers follow the serial at fixed places for each length; the second
+            // GS is inserted first, so that both indexes are those of the code as given.
+            switch (КодМаркировки.Length)
+            {
+                case 30:
+                    КодСGS = КодМаркировки.Insert(24, GS);
+                    break;
+                case 31:
+                    КодСGS = КодМаркировки.Insert(25, GS);
+                    break;
+                case 32:
+                    КодСGS = КодМаркировки.Insert(26, GS);
+                    break;
+                case 37:
+                    КодСGS = КодМаркировки.Insert(31, GS);
+                    break;
+                case 40:
+                case 76:
+                    КодСGS = КодМаркировки.Insert(30, GS).Insert(24, GS);
+                    break;
+                case 41:
+                    КодСGS = КодМаркировки.Insert(31, GS).Insert(25, GS);
+                    break;
+                case 83:
+                case 127:
+                    КодСGS = КодМаркировки.Insert(37, GS).Insert(31, GS);
+                    break;
+                case 90:
+                    КодСGS = КодМаркировки.Insert(44, GS).Insert(38, GS);
+                    break;
+            }
 
             return КодСGS;
         }

@@ -15,6 +15,8 @@ namespace Pechat_Mark.Tests
         const string Проверка = "93dGVz";
         const string Ключ = "91EE10";
         const string Подпись = "92dGVzdHNpZ25hdHVyZWZvcnRoZWV4YW1wbGVjb2RlMTIz";
+        // Tobacco: GTIN 14, serial 7, then price and check code.
+        const string Табак = "04601234567893abc1234" + "0AB1dGVz";
         const string ЛегкПром = "Легк. пром., Духи, Шины, Лекарства, БАД, Антисептик, Коляски, Велосипеды, Реабилитация, Оптоволокно, Радиоэлектроника";
 
         [Theory]
@@ -27,6 +29,17 @@ namespace Pechat_Mark.Tests
         public void ОпределитьТипКода_ИменуетКатегорию(string код, string тип)
         {
             Assert.Equal(тип, Классы.ОпределитьТипКода(код));
+        }
+
+        [Fact]
+        public void ДополнитьКодМаркировкиGS_ВставляетGSНаСвоиМеста()
+        {
+            var код83 = Классы.ДополнитьКодМаркировкиGS(GTIN + Серия13 + Ключ + Подпись);
+            Assert.Equal(GTIN + Серия13 + GS + Ключ + GS + Подпись, код83);
+            Assert.Equal("[GS] " + ЛегкПром, Классы.ОпределитьТипКода(код83));
+            Assert.Equal(GTIN + Серия13 + GS + Проверка, Классы.ДополнитьКодМаркировкиGS(GTIN + Серия13 + Проверка));
+            Assert.Equal(GTIN + Серия6 + GS + Проверка, Классы.ДополнитьКодМаркировкиGS(GTIN + Серия6 + GS + Проверка));
+            Assert.Equal(Табак, Классы.ДополнитьКодМаркировкиGS(Табак));
         }
     }
 }
