@@ -28,7 +28,14 @@ namespace Pechat_Mark
 
         public static string КодМаркировкиБезКриптоХвоста(string КодМаркировки)
         {
-            var КодБезКХ = "";
+            // The identification part, 01 + GTIN + 21 + serial, stands before the first GS; a
+            // tobacco code of 29 characters has no GS and keeps its first 21.
+            var КодБезКХ = ДополнитьКодМаркировкиGS(КодМаркировки);
+            var ПозицияGS = КодБезКХ.IndexOf((char)29);
+            if (ПозицияGS != -1)
+                КодБезКХ = КодБезКХ.Substring(0, ПозицияGS);
+            else if (КодБезКХ.Length == 29)
+                КодБезКХ = КодБезКХ.Substring(0, 21);
 
             return КодБезКХ;
         }
