@@ -88,13 +88,11 @@ namespace Pechat_Mark
         public static string ОпределитьТипКода(string КодМаркировки)
         {
             string Результат = "Не определено";
-            // A null code throws here, so callers must pass a string.
-            int Длина = КодМаркировки.Length;
 
             // A code with separators is one or two characters longer than its separator-free form.
             // Each such category therefore appears at two neighbouring lengths, for example 37 and
-            // 38 or 83 and 85.
-            switch (Длина)
+            // 38 or 83 and 85. A null code throws here, so callers must pass a string.
+            switch (КодМаркировки.Length)
             {
                 case 8:
                     Результат = "Обычная продукция EAN 8";
